@@ -17,11 +17,12 @@ if ! grep -q "default_realm = $realm" /etc/krb5.conf 2>/dev/null; then
 fi
 if ! kadmin.local -q "getprinc MSSQLSvc/localhost" 2>/dev/null | grep -q "^Principal"; then
     kdb5_util create -s -r $realm -P stand-in >/dev/null
-    kadmin.local -q "addprinc -pw stand-in $(whoami)" >/dev/null
-    kadmin.local -q "addprinc -randkey MSSQLSvc/localhost" >/dev/null
+    kadmin.local -q "addprinc -pw stand-in $(whoami)" >/dev/null 2>&1
+    kadmin.local -q "addprinc -randkey MSSQLSvc/localhost" >/dev/null 2>&1
 fi
 pgrep -x krb5kdc >/dev/null || krb5kdc
-echo stand-in | kinit $(whoami) >/dev/null
+for i in $(seq 20); do echo stand-in | kinit $(whoami) >/dev/null 2>&1 && break; sleep 0.5; done
+klist -s
 answers() { (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; }
 if ! answers; then
     dotnet build stubs/SqlServer -c Release -o stubs/SqlServer/bin/out -v q -nologo >/dev/null
