@@ -101,41 +101,44 @@ namespace bookHome.UI
 
         private void b_sabt_Click(object sender, EventArgs e)
         {
-            double price;
-            if (!check_ketab(out price))
-                return;
-            BLL.Title sabt = new BLL.Title();
-            sabt.ISBN = t_isbn.Text;
-            sabt.TITLE = t_title.Text;
-            sabt.Copy_Right = t_copyright.Text;
-            sabt.Price = price;
-            sabt.ID = P_ID;
-            sabt.insert();
-            BLL.AuthorsISBN sabt_nevisande = new BLL.AuthorsISBN();
-            sabt_nevisande.ID = A_ID;
-            sabt_nevisande.ISBN = t_isbn.Text;
-            sabt_nevisande.insert();
-            MessageBox.Show("کتاب جدید با موفقیت ثبت شد", "ok");
-            fill_datagridview_ketab();
+            zakhire_ketab(false);
         }
 
         private void b_virayesh_Click(object sender, EventArgs e)
         {
+            zakhire_ketab(true);
+        }
+
+        /// <summary>
+        /// Saves the boxes with the chosen publisher and author: register inserts the book and its
+        /// author link, edit updates them by ISBN.
+        /// </summary>
+        private void zakhire_ketab(bool virayesh)
+        {
             double price;
             if (!check_ketab(out price))
                 return;
-            BLL.Title virayesh = new BLL.Title();
-            virayesh.ISBN = t_isbn.Text;
-            virayesh.TITLE = t_title.Text;
-            virayesh.Copy_Right = t_copyright.Text;
-            virayesh.Price = price;
-            virayesh.ID = P_ID;
-            virayesh.Update();
-            BLL.AuthorsISBN virayesh_nevisande = new BLL.AuthorsISBN();
-            virayesh_nevisande.ID = A_ID;
-            virayesh_nevisande.ISBN = t_isbn.Text;
-            virayesh_nevisande.UPdate();
-            MessageBox.Show("کتاب با موفقیت ویرایش شد", "ok");
+            BLL.Title title = new BLL.Title();
+            title.ISBN = t_isbn.Text;
+            title.TITLE = t_title.Text;
+            title.Copy_Right = t_copyright.Text;
+            title.Price = price;
+            title.ID = P_ID;
+            BLL.AuthorsISBN authorsisbn = new BLL.AuthorsISBN();
+            authorsisbn.ID = A_ID;
+            authorsisbn.ISBN = t_isbn.Text;
+            if (virayesh)
+            {
+                title.Update();
+                authorsisbn.UPdate();
+                MessageBox.Show("کتاب با موفقیت ویرایش شد", "ok");
+            }
+            else
+            {
+                title.insert();
+                authorsisbn.insert();
+                MessageBox.Show("کتاب جدید با موفقیت ثبت شد", "ok");
+            }
             fill_datagridview_ketab();
         }
 
