@@ -124,6 +124,10 @@ namespace bookHome.Tests
             Assert.Equal(Id(new Publisher { Name = "entesharat-" + u }.show_pid(), "p_ID"), Id(book, "p_id"));
             Assert.Equal(Id(new Authors { Name = "nam-" + u }.show_aid(), "A_ID"), Id(new AuthorsISBN { ISBN = "isbn-" + u }.show_aid(), "A_ID"));
             Assert.Throws<SqlException>(() => Click(main, "b_sabt"));
+            // A failed statement leaves the object usable.
+            var title = new Title { ISBN = "isbn-" + u, TITLE = "", Copy_Right = "" };
+            Assert.Throws<SqlException>(() => title.insert());
+            Assert.Single(title.show_isbn().Rows);
         }
 
         [Fact]
@@ -160,6 +164,8 @@ namespace bookHome.Tests
         public void Edit_saves_the_boxes_under_the_same_isbn()
         {
             Sabt();
+            Boxes("isbn2-" + u, "ketab-" + u, price);
+            Assert.Equal(new[] { "ok" }, Messages(() => Click(main, "b_sabt")));
             Entekhab("b_entesharat", "digar-" + u, null);
             Boxes("isbn-" + u, "jadid-" + u, "7");
             Assert.Equal(new[] { "ok" }, Messages(() => Click(main, "b_virayesh")));
@@ -167,6 +173,8 @@ namespace bookHome.Tests
             Assert.Equal("jadid-" + u, book.Rows[0]["title"]);
             Assert.Equal(7.0, book.Rows[0]["price"]);
             Assert.Equal(Id(new Publisher { Name = "digar-" + u }.show_pid(), "p_ID"), Id(book, "p_id"));
+            // The author's other book keeps its link.
+            Assert.Equal(Id(new AuthorsISBN { ISBN = "isbn-" + u }.show_aid(), "A_ID"), Id(new AuthorsISBN { ISBN = "isbn2-" + u }.show_aid(), "A_ID"));
         }
 
         [Fact]
@@ -207,6 +215,13 @@ namespace bookHome.Tests
             Find<ComboBox>(main, "c_jostejoo").SelectedIndex = field;
             Type(main, "t_jostejoo", text);
             Assert.Equal(new[] { "هشدار" }, Messages(() => Click(main, "b_jostejoo")));
+        }
+
+        [Fact]
+        public void Search_any_field_matches_with_the_other_fields_unset()
+        {
+            Sabt();
+            Assert.Contains(new Title { TITLE = "ketab-" + u }.show_multi().Rows.Cast<System.Data.DataRow>(), r => r["ISBN"].ToString() == "isbn-" + u);
         }
 
         [Fact]

@@ -36,9 +36,9 @@ namespace bookHome.BLL
        {
            da.Connect();
            SqlCommand com = new SqlCommand();
-           // Filters only on author ID, so every link row for that author gets this ISBN, not just
-           // one of them.
-           com.CommandText = "update  AuthorsISBN set isbn=@isbn where A_ID=@a_id";
+           // Filters on the ISBN, so only this book's link rows get the author ID; the author's
+           // other books keep theirs.
+           com.CommandText = "update  AuthorsISBN set A_ID=@a_id where isbn=@isbn";
            com.Parameters.AddWithValue("@a_id", ID);
            com.Parameters.AddWithValue("@isbn", ISBN);
            da.Command(com);

@@ -1,4 +1,5 @@
 using bookHome.DAL;
+using System;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
@@ -154,12 +155,12 @@ namespace bookHome.BLL
             da.Connect();
             SqlCommand com = new SqlCommand();
             // Any one field matching is enough, so unset fields still take part: a price left at 0
-            // also returns every title priced 0.
+            // also returns every title priced 0, while unset text goes as NULL and matches nothing.
             com.CommandText = "select * from title where  [copy right]=@copyright or price=@price or title=@title or ISBN=@ISBN";
-            com.Parameters.AddWithValue("@copyright", Copy_Right);
+            com.Parameters.AddWithValue("@copyright", (object)Copy_Right ?? DBNull.Value);
              com.Parameters.AddWithValue("@price", Price);
-              com.Parameters.AddWithValue("@title", TITLE);
-              com.Parameters.AddWithValue("@ISBN", ISBN);
+              com.Parameters.AddWithValue("@title", (object)TITLE ?? DBNull.Value);
+              com.Parameters.AddWithValue("@ISBN", (object)ISBN ?? DBNull.Value);
             DataTable dt = da.Docommand(com);
             da.DisConnect();
             return dt;

@@ -24,7 +24,16 @@ namespace bookHome.DAL
             // opened.
             com.Connection = con;
             com.CommandType = CommandType.Text;
-            com.ExecuteNonQuery();
+            try
+            {
+                com.ExecuteNonQuery();
+            }
+            catch
+            {
+                // A failed command skips the caller's DisConnect, so the connection is closed here.
+                DisConnect();
+                throw;
+            }
         }
         public DataTable Docommand(SqlCommand com)
         {
@@ -32,7 +41,15 @@ namespace bookHome.DAL
             com.CommandType = CommandType.Text;
             DataTable dt = new DataTable();
             SqlDataAdapter sda = new SqlDataAdapter(com);
-            sda.Fill(dt);
+            try
+            {
+                sda.Fill(dt);
+            }
+            catch
+            {
+                DisConnect();
+                throw;
+            }
             return dt;
         }
         

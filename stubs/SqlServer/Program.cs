@@ -14,6 +14,8 @@ static class Server
 {
     static SqliteConnection db;
     static readonly byte[] collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+    // SqlClient marks a parameter whose value is null as "default"; sp_executesql declares none.
+    static readonly object notSupplied = new object();
 
     static void Main(string[] args)
     {
@@ -160,7 +162,7 @@ static class Server
         while (r.BaseStream.Position < data.Length)
         {
             string name = Encoding.Unicode.GetString(r.ReadBytes(r.ReadByte() * 2));
-            r.ReadByte();
+            byte status = r.ReadByte();
             byte type = r.ReadByte();
             object value;
             if (type == 0x26 || type == 0x6D)
@@ -177,7 +179,7 @@ static class Server
                 value = length == 0xFFFF ? null : Encoding.Unicode.GetString(r.ReadBytes(length));
             }
             else throw new NotSupportedException("parameter type " + type);
-            values.Add((name, value));
+            values.Add((name, (status & 2) != 0 ? notSupplied : value));
         }
         Run(w, (string)values[0].Item2, values.Skip(2).ToList(), true);
     }
@@ -192,7 +194,11 @@ static class Server
             {
                 using var cmd = db.CreateCommand();
                 cmd.CommandText = Translate(sql);
-                foreach (var (name, value) in values) cmd.Parameters.AddWithValue(name, value ?? DBNull.Value);
+                foreach (var (name, value) in values)
+                {
+                    if (value == notSupplied) throw new FormatException("The parameterized query expects the parameter '" + name + "', which was not supplied.");
+                    cmd.Parameters.AddWithValue(name, value ?? DBNull.Value);
+                }
                 using var reader = cmd.ExecuteReader();
                 bool results = false;
                 do
